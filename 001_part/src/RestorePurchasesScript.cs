@@ -1,0 +1,67 @@
+using UnityEngine;
+
+/// <summary>
+/// Button that asks the store for past purchases of the ad-free upgrade.
+/// </summary>
+public class RestorePurchasesScript : MonoBehaviour {
+	
+	private bool wasClicked;
+    private bool paid = false;
+
+
+    // Use this for initialization
+    void Start()
+    {
+        //public key von google play einfügen
+        string base64EncodedPublicKey = "YOUR_GOOGLE_PLAY_PUBLIC_KEY";
+        // Billing is initialised here, so this object must be in the scene before any purchase or
+        // restore call.
+        GoogleIAB.init(base64EncodedPublicKey);
+    }
+
+	private void OnMouseDown()
+	{
+		wasClicked = true;
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
+	}
+	
+	private void OnMouseUp()
+	{
+		if (wasClicked)
+		{			
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
+            if (PlayerPrefs.GetInt("SoundAnAus") == 1)
+            {
+                GetComponent<AudioSource>().Play();
+            }
+
+            //wenn bereits bezahlt
+            if (PlayerPrefs.HasKey("noAds"))
+            {
+                // A stored value of "bezahlt" marks the upgrade as already owned, so no store
+                // query is needed.
+                if (PlayerPrefs.GetString("noAds") == "bezahlt")
+                {
+                    paid = true;
+                }
+            }
+
+            //wenn noch nicht restored bzw. noch nicht bezahlt
+            if (!paid)
+            {
+                //restore
+                string[] skus = { "talvorix.helpthezombies.noads" };
+                // Results come back asynchronously through the billing plugin's events.
+                GoogleIAB.queryInventory(skus);
+            }
+
+		}
+	}
+	
+	private void OnMouseExit()
+	{
+		wasClicked = false;
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
+	}
+	
+}

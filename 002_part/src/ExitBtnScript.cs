@@ -1,0 +1,40 @@
+using UnityEngine;
+
+/// <summary>
+/// ///////////////////////////
+/// The Quit Button
+/// /////////////////////////
+/// </summary>
+[System.Serializable]
+public class ExitBtnScript : MonoBehaviour {
+
+	private bool wasClicked = false;
+	public GameObject quitObj;
+	
+	public virtual void Start (){
+	
+	}
+				
+	public virtual void Update (){
+	
+	}
+
+	public virtual void OnMouseDown (){
+		wasClicked = true;
+		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+	}
+	
+	public virtual void OnMouseUp (){
+		if(wasClicked){
+			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			// Placed at z -8 so the dialog sits in front of the menu.
+			GameObject go = (GameObject) Instantiate(quitObj, new Vector3(0, 0, -8), transform.rotation);
+			if(PlayerPrefs.GetInt("SoundAnAus")==1)((AudioSource)GetComponent(typeof(AudioSource))).Play();
+		}
+	}
+	
+	public virtual void OnMouseExit (){
+		wasClicked = false;
+		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+	}
+}

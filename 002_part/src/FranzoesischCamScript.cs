@@ -1,0 +1,41 @@
+using UnityEngine;
+
+
+///<summary>
+///Used to set the language of the game to French. 
+///Is located at the camera(choseLang/camera).
+///</summary>
+[System.Serializable]
+public class FranzoesischCamScript : MonoBehaviour {
+
+	private bool wasClicked = false;
+	// sound
+	public AudioClip audioFile;
+	public GameObject menuItems;
+
+	// when the button of the camera is pushed
+	public virtual void OnMouseDown (){
+		wasClicked = true;
+		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+	}
+	
+	public virtual void OnMouseUp (){
+		if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
+		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		// SPRACHE SETZEN
+		PlayerPrefs.SetString("Language", "franzoesisch");
+		PlayerPrefs.Save();
+		// am anfang wird die sprache gewaehlt -> erreichbar machen da sonst bildschirm haengt
+		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
+		// Without this key the camera shows the picker again on every start.
+		PlayerPrefs.Save();
+		// camera LOESCHEN
+		Destroy(transform.parent.gameObject);
+		// Menue instanzieren -
+		Instantiate(menuItems);
+	}
+	
+	public virtual void OnMouseExit (){
+		wasClicked = false;
+	}
+}
