@@ -159,6 +159,31 @@ public class MenuTests : Game
 	}
 
 	[Fact]
+	public void M9_RemoveAdsIsUnpaidUnlessATestPays()
+	{
+		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
+		Host.Load("Menu");
+		Assert.Contains("not bought", Printed("click SettingsBtn", "click RemoveAdsBtn"));
+		Assert.False(PlayerPrefs.HasKey("noAds"));
+		GoogleIAB.paid = true;
+		Play("click RemoveAdsBtn");
+		Assert.Equal("bezahlt", PlayerPrefs.GetString("noAds"));
+	}
+
+	[Fact]
+	public void M10_RestoreAsksForOwnedProductsUnlessAlreadyPaid()
+	{
+		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
+		Host.Load("Menu");
+		Assert.Contains("owned: nothing", Printed("click SettingsBtn", "click RestorePurchasesBtn"));
+		Assert.False(PlayerPrefs.HasKey("noAds"));
+		GoogleIAB.paid = true;
+		Play("click RestorePurchasesBtn");
+		Assert.Equal("bezahlt", PlayerPrefs.GetString("noAds"));
+		Assert.DoesNotContain("owned", Printed("click RestorePurchasesBtn"));
+	}
+
+	[Fact]
 	public void M11_AchievementsAreTranslatedBadgedAndClose()
 	{
 		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");

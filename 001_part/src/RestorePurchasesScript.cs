@@ -7,6 +7,7 @@ public class RestorePurchasesScript : MonoBehaviour {
 	
 	private bool wasClicked;
     private bool paid = false;
+    string[] skus = { "talvorix.helpthezombies.noads" };
 
 
     // Use this for initialization
@@ -17,6 +18,18 @@ public class RestorePurchasesScript : MonoBehaviour {
         // Billing is initialised here, so this object must be in the scene before any purchase or
         // restore call.
         GoogleIAB.init(base64EncodedPublicKey);
+        // The plug-in answers through its events; a bought or owned no-ads product stops the ads.
+        GoogleIAB.purchaseSucceededEvent += bezahlt;
+        GoogleIAB.queryInventorySucceededEvent += bezahlt;
+    }
+
+    void bezahlt(string sku)
+    {
+        if (sku == skus[0])
+        {
+            PlayerPrefs.SetString("noAds", "bezahlt");
+            PlayerPrefs.Save();
+        }
     }
 
 	private void OnMouseDown()
@@ -50,7 +63,6 @@ public class RestorePurchasesScript : MonoBehaviour {
             if (!paid)
             {
                 //restore
-                string[] skus = { "talvorix.helpthezombies.noads" };
                 // Results come back asynchronously through the billing plugin's events.
                 GoogleIAB.queryInventory(skus);
             }
