@@ -29,6 +29,9 @@ namespace UnityEngine
 		/// <summary>Builds the objects of the named scene.</summary>
 		public static Action<string> SceneBuilder;
 
+		/// <summary>What the scripts threw since the last Reset.</summary>
+		public static readonly List<Exception> Errors = new List<Exception>();
+
 		/// <summary>The live objects of the scene.</summary>
 		public static IEnumerable<GameObject> Objects { get { return scene; } }
 
@@ -57,6 +60,7 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			Clear();
+			Errors.Clear();
 			Time.time = 0;
 			Time.timeScale = 1;
 			Input.keyDown = null;
@@ -172,7 +176,17 @@ namespace UnityEngine
 		{
 			if (!methods.TryGetValue((c.GetType(), method), out MethodInfo m))
 				methods[(c.GetType(), method)] = m = c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m != null && m.GetParameters().Length == args.Length) m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
+			if (m == null || m.GetParameters().Length != args.Length) return;
+			try
+			{
+				m.Invoke(c, BindingFlags.DoNotWrapExceptions, null, args, null);
+			}
+			catch (Exception e)
+			{
+				// As Unity does, the exception is logged and the step goes on.
+				Errors.Add(e);
+				Console.Error.WriteLine("exception in " + c.GetType().Name + "." + method + ": " + e);
+			}
 		}
 
 		static void Clear()

@@ -8,7 +8,7 @@ using Xunit;
 
 /// <summary>Each test starts on a cleared engine and plays through the start's scene builder and
 /// command loop, as a player does.</summary>
-public abstract class Game
+public abstract class Game : IDisposable
 {
 	protected Game()
 	{
@@ -17,18 +17,23 @@ public abstract class Game
 		Host.SceneBuilder = Scenes.Build;
 	}
 
+	public void Dispose()
+	{
+		Assert.Empty(Host.Errors);
+	}
+
 	protected static void Play(params string[] lines)
 	{
 		foreach (string line in lines) Player.Run(line);
 	}
 
-	/// <summary>What the game printed while playing the lines.</summary>
-	protected static string Printed(params string[] lines)
+	/// <summary>What the game printed meanwhile.</summary>
+	protected static string Printed(Action play)
 	{
 		TextWriter console = Console.Out;
 		StringWriter printed = new StringWriter();
 		Console.SetOut(printed);
-		try { Play(lines); }
+		try { play(); }
 		finally { Console.SetOut(console); }
 		return printed.ToString();
 	}

@@ -163,7 +163,7 @@ public class MenuTests : Game
 	{
 		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		Host.Load("Menu");
-		Assert.Contains("not bought", Printed("click SettingsBtn", "click RemoveAdsBtn"));
+		Assert.Contains("not bought", Printed(() => Play("click SettingsBtn", "click RemoveAdsBtn")));
 		Assert.False(PlayerPrefs.HasKey("noAds"));
 		GoogleIAB.paid = true;
 		Play("click RemoveAdsBtn");
@@ -175,12 +175,12 @@ public class MenuTests : Game
 	{
 		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		Host.Load("Menu");
-		Assert.Contains("owned: nothing", Printed("click SettingsBtn", "click RestorePurchasesBtn"));
+		Assert.Contains("owned: nothing", Printed(() => Play("click SettingsBtn", "click RestorePurchasesBtn")));
 		Assert.False(PlayerPrefs.HasKey("noAds"));
 		GoogleIAB.paid = true;
 		Play("click RestorePurchasesBtn");
 		Assert.Equal("bezahlt", PlayerPrefs.GetString("noAds"));
-		Assert.DoesNotContain("owned", Printed("click RestorePurchasesBtn"));
+		Assert.DoesNotContain("owned", Printed(() => Play("click RestorePurchasesBtn")));
 	}
 
 	[Fact]
@@ -216,7 +216,7 @@ public class MenuTests : Game
 	{
 		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		Host.Load("Menu");
-		string printed = Printed("click FBBtn", "click TwitterBtn", "click RateBtn", "click GPlusBtn");
+		string printed = Printed(() => Play("click FBBtn", "click TwitterBtn", "click RateBtn", "click GPlusBtn"));
 		Assert.Equal(4, printed.Split("open https://").Length - 1);
 		Assert.Contains("facebook.com", printed);
 		Assert.Contains("twitter.com", printed);
