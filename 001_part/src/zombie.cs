@@ -105,10 +105,9 @@ public class zombie : MonoBehaviour {
 	private void invokeHangen(){
 		if(!dead && aktuelleAktion =="normal"  && aktuelleAktion != "stehen" && !schirmAktiv && !rigidbod.isKinematic && zBorn){
 			// The two checks together ask whether horizontal movement since the last call stayed
-			// within 0.05 units. With walkDirection -1 the bounds swap sign, and the pair still
-			// brackets the same band.
-			if(prevPos.x - gameObject.transform.position.x <= 0.05f*walkDirection){
-				if(prevPos.x - gameObject.transform.position.x >= -0.05f*walkDirection){
+			// within 0.05 units, the same band for either walking direction.
+			if(prevPos.x - gameObject.transform.position.x <= 0.05f){
+				if(prevPos.x - gameObject.transform.position.x >= -0.05f){
 					if(aktuelleAktion != "stoppen" && pause == false){
 						// A creature that made no horizontal progress is treated as stuck on a
 						// ledge and nudged up 0.25 and forward 0.15 in its walking direction.
@@ -163,9 +162,7 @@ public class zombie : MonoBehaviour {
 			d.y = transform.position.y + 0.4f;
 			rayHitXBuild = Physics2D.Raycast (d, Vector2.right * walkDirection, 0.7f, finalmask3); 
 			if (rayHitXBuild.collider != null) {
-				// This distance is measured on the y axis, although the ray is horizontal.
-				// FixedUpdate compares it against 0.31.
-				rayDistanceXBuild = Mathf.Abs(rayHitXBuild.point.y - transform.position.y);
+				rayDistanceXBuild = Mathf.Abs(rayHitXBuild.point.x - transform.position.x);
 				rayHitXBuildName = rayHitXBuild.collider.name;
 				rayHitXBuildLayer = rayHitXBuild.transform.gameObject.layer;
 			} else {
@@ -223,7 +220,7 @@ public class zombie : MonoBehaviour {
 			d.y = transform.position.y + 0.4f;
 			rayHitXBuild = Physics2D.Raycast (d, Vector2.right * walkDirection, 0.7f, finalmask3); 
 			if (rayHitXBuild.collider != null) {
-				rayDistanceXBuild = Mathf.Abs(rayHitXBuild.point.y - transform.position.y);
+				rayDistanceXBuild = Mathf.Abs(rayHitXBuild.point.x - transform.position.x);
 				rayHitXBuildName = rayHitXBuild.collider.name;
 				rayHitXBuildLayer = rayHitXBuild.transform.gameObject.layer;
 			} else {
