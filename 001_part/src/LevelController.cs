@@ -1127,7 +1127,7 @@ public class LevelController : MonoBehaviour {
 				// The time is split into hours, minutes and seconds. Example: 3725 s gives 1 h, 2
 				// min and 5 s.
 				hours = Mathf.Floor((elapsedTime) / 3600);
-				mins = Mathf.Floor((elapsedTime - (hours*3600)) / 60);
+				mins = Mathf.Floor((elapsedTime % 3600) / 60);
 				// The seconds are taken modulo 60 from the whole remaining time, not from what is
 				// left after hours and minutes. Both give the same result for non-negative values.
 				secs = Mathf.Floor((elapsedTime) % 60);
