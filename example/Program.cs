@@ -18,8 +18,9 @@ public static class Player
 {
 	/// <summary>click NAME (press and release), down NAME, up NAME, leave NAME (the pointer leaves
 	/// it), wait SECONDS (steps of 0.02 s), key Escape, drag DX DY (one touch step), move NAME X Y
-	/// (physics' part: puts the object there), event NAME METHOD (an animation event), show (the
-	/// live objects) and prefs (the saved preferences). NAME is the first live object of that name.</summary>
+	/// (physics' part: puts the object there), event NAME METHOD (an animation event), show (the live
+	/// objects: name, tag, layer, position, text, animator bools that are true, and "playing" for music)
+	/// and prefs (the saved preferences). NAME is the first live object of that name.</summary>
 	public static void Run(string line)
 	{
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -51,8 +52,11 @@ public static class Player
 				{
 					Text text = go.GetComponent<Text>();
 					Animator animator = go.GetComponent<Animator>();
-					Console.WriteLine(go.name + " [" + go.tag + "]" + (text != null ? " \"" + text.text + "\"" : "")
-						+ (animator != null ? " " + string.Join(" ", animator.parameters.Where(p => p.Value).Select(p => p.Key)) : ""));
+					AudioSource audio = go.GetComponent<AudioSource>();
+					Console.WriteLine(go.name + " [" + go.tag + "] layer " + go.layer + " at " + go.transform.position.x.ToString("0.00", CultureInfo.InvariantCulture)
+						+ " " + go.transform.position.y.ToString("0.00", CultureInfo.InvariantCulture) + (text != null ? " \"" + text.text + "\"" : "")
+						+ (animator != null ? string.Concat(animator.parameters.Where(p => p.Value).Select(p => " " + p.Key)) : "")
+						+ (audio != null && audio.isPlaying ? " playing" : ""));
 				}
 			}
 			else if (w[0] == "prefs") Console.Write(File.Exists(PlayerPrefs.path) ? File.ReadAllText(PlayerPrefs.path) : "");

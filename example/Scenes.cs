@@ -40,7 +40,7 @@ public static class Scenes
 
 		GameObject camera = Go("MainCamera", null, "MainCamera");
 		camera.AddComponent<Camera>();
-		camera.AddComponent<AudioSource>();
+		camera.AddComponent<AudioSource>().loop = true;
 		CameraScript cameraScript = camera.AddComponent<CameraScript>();
 		cameraScript.quitGO = quit;
 		cameraScript.chooseLang = chooseLang;

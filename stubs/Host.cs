@@ -68,12 +68,12 @@ namespace UnityEngine
 			PlayerPrefs.path = null;
 		}
 
-		/// <summary>One step: Start where due, Update, FixedUpdate, 3D bodies, due invokes, overlap
+		/// <summary>One step of 0.02 s: Start where due, Update, FixedUpdate, 3D bodies, due invokes, overlap
 		/// messages, then pending destroys and a pending scene load.</summary>
-		public static void Step(float seconds = 0.02f)
+		public static void Step()
 		{
 			Start();
-			Time.deltaTime = seconds * Time.timeScale;
+			Time.deltaTime = 0.02f * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.timeSinceLevelLoad += Time.deltaTime;
 			Broadcast("Update");
@@ -160,7 +160,7 @@ namespace UnityEngine
 
 		internal static IEnumerable<Collider2D> Colliders()
 		{
-			return scene.SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled);
+			return scene.SelectMany(g => g.components.OfType<Collider2D>());
 		}
 
 		internal static void Box(Collider2D c, out Vector2 min, out Vector2 max)

@@ -163,12 +163,13 @@ namespace UnityEngine
 
 	public class AudioClip : Object { }
 
-	/// <summary>Plays nothing; it only knows whether it was started.</summary>
+	/// <summary>Plays nothing. Its clips are blank placeholders with no length, so only a looping
+	/// source keeps playing.</summary>
 	public class AudioSource : Behaviour
 	{
 		public bool loop;
 		public bool isPlaying;
-		public void Play() { isPlaying = true; }
+		public void Play() { isPlaying = loop; }
 		public void Stop() { isPlaying = false; }
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { }
 	}
@@ -189,7 +190,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>A box collider: size and offset from the object's position, both scaled with it.</summary>
-	public class Collider2D : Behaviour
+	public class Collider2D : Component
 	{
 		public bool isTrigger;
 		public Vector2 size = new Vector2(1, 1);
