@@ -453,6 +453,7 @@ public class LevelTests : Game
 		Assert.Equal(13, second.layer);
 		Host.Step();
 		Assert.Equal(2.6f, second.GetComponent<Rigidbody2D>().velocity.y);
+		Assert.Equal(13, second.layer);
 	}
 
 	[Fact]
