@@ -328,9 +328,9 @@ public static class Scenes
 		return go;
 	}
 
-	static Text Label(string name, GameObject parent)
+	static void Label(string name, GameObject parent)
 	{
-		return Go(name, parent).AddComponent<Text>();
+		Go(name, parent).AddComponent<Text>();
 	}
 
 	static GameObject Prefab(GameObject template)

@@ -5,6 +5,13 @@ using Xunit;
 
 public class MenuTests : Game
 {
+	/// <summary>The menu after the language was picked at an earlier start.</summary>
+	static void OpenMenu()
+	{
+		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
+		Host.Load("Menu");
+	}
+
 	[Fact]
 	public void M1_FirstLaunchShowsPickerMusicAndQuitOnEscape()
 	{
@@ -38,8 +45,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M3_LevelPagesForwardBackAndExit()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click StartGameBtn", "click VorBtn");
 		Assert.Null(Find("chooseLevelPref1(Clone)"));
 		Assert.NotNull(Find("chooseLevelPref2(Clone)"));
@@ -53,8 +59,7 @@ public class MenuTests : Game
 	[Fact]
 	public void PagesStopAtTheFirstAndTheLast()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click StartGameBtn", "click ZurueckBtn");
 		Assert.NotNull(Find("chooseLevelPref1(Clone)"));
 		Play("click VorBtn", "click VorBtn", "click VorBtn", "click VorBtn");
@@ -65,8 +70,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M4_TappingAPlayableLevelLoadsIt()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click StartGameBtn", "click Level1");
 		Assert.Equal("Level1", PlayerPrefs.GetString("LevelToLoad"));
 		Assert.Equal("Loading", Application.loadedLevelName);
@@ -75,10 +79,9 @@ public class MenuTests : Game
 	[Fact]
 	public void LevelButtonsAreLockedPlayableOrShowTheirStars()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		PlayerPrefs.SetInt("levelGeschafft", 3);
 		PlayerPrefsX.SetIntArray("starsLevel", new[] { 2, 3, 1 });
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click StartGameBtn");
 		Assert.Equal("Level1", Find("Stars2(Clone)").transform.parent.name);
 		Assert.Equal("Level2", Find("Stars3(Clone)").transform.parent.name);
@@ -103,8 +106,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M6_SettingsOpenAndClose()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click SettingsBtn");
 		Assert.NotNull(Find("Settings(Clone)"));
 		Assert.Null(Find("MenuItems"));
@@ -116,9 +118,8 @@ public class MenuTests : Game
 	[Fact]
 	public void M7_SoundFlagAndMusicStayInStepOverTwoTaps()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		PlayerPrefs.SetInt("SoundAnAus", 1);
-		Host.Load("Menu");
+		OpenMenu();
 		AudioSource music = Find("MainCamera").GetComponent<AudioSource>();
 		Play("click SettingsBtn", "click SoundBtn");
 		Assert.Equal(0, PlayerPrefs.GetInt("SoundAnAus"));
@@ -133,9 +134,8 @@ public class MenuTests : Game
 	[Fact]
 	public void M8_LanguageButtonsShowTheSavedOneAndSaveTheChoice()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		PlayerPrefs.SetString("Language", "franzoesisch");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click SettingsBtn");
 		Assert.True(Pressed("Franzoesisch"));
 		Assert.False(Pressed("Deutsch"));
@@ -150,8 +150,7 @@ public class MenuTests : Game
 	[Fact]
 	public void WithoutSavedLanguageEnglishIsSavedButNoButtonShowsPressed()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click SettingsBtn");
 		Assert.Equal("englisch", PlayerPrefs.GetString("Language"));
 		Assert.Equal("Remove ads", Text("RemoveAdsText"));
@@ -161,8 +160,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M9_RemoveAdsIsUnpaidUnlessATestPays()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Assert.Contains("not bought", Printed(() => Play("click SettingsBtn", "click RemoveAdsBtn")));
 		Assert.False(PlayerPrefs.HasKey("noAds"));
 		GoogleIAB.paid = true;
@@ -173,8 +171,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M10_RestoreAsksForOwnedProductsUnlessAlreadyPaid()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Assert.Contains("owned: nothing", Printed(() => Play("click SettingsBtn", "click RestorePurchasesBtn")));
 		Assert.False(PlayerPrefs.HasKey("noAds"));
 		GoogleIAB.paid = true;
@@ -186,10 +183,9 @@ public class MenuTests : Game
 	[Fact]
 	public void M11_AchievementsAreTranslatedBadgedAndClose()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
 		PlayerPrefs.SetString("Language", "deutsch");
 		PlayerPrefs.SetString("MullA", "unlocked");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click AchievementsBtn");
 		Assert.Null(Find("MenuItems"));
 		Assert.Equal("Entdecke den bösen Maulwurf", Text("moleDescTxt"));
@@ -203,8 +199,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M12_QuitDialogOpensAndNoClosesIt()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("click ExitBtn");
 		Assert.NotNull(Find("Quit(Clone)"));
 		Play("click NoBtn");
@@ -214,8 +209,7 @@ public class MenuTests : Game
 	[Fact]
 	public void M13_LinksOpenTheirPages()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		string printed = Printed(() => Play("click FBBtn", "click TwitterBtn", "click RateBtn", "click GPlusBtn"));
 		Assert.Equal(4, printed.Split("open https://").Length - 1);
 		Assert.Contains("facebook.com", printed);
@@ -227,8 +221,7 @@ public class MenuTests : Game
 	[Fact]
 	public void APressThatLeavesTheButtonDoesNothing()
 	{
-		PlayerPrefs.SetString("FirstAppStart", "SpracheGewaehlt");
-		Host.Load("Menu");
+		OpenMenu();
 		Play("down StartGameBtn", "leave StartGameBtn", "up StartGameBtn");
 		Assert.Null(Find("chooseLevelPref1(Clone)"));
 		Assert.NotNull(Find("MenuItems"));
