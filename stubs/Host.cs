@@ -68,8 +68,8 @@ namespace UnityEngine
 			PlayerPrefs.path = null;
 		}
 
-		/// <summary>One step of 0.02 s: Start where due, Update, FixedUpdate, 3D bodies, due invokes, overlap
-		/// messages, then pending destroys and a pending scene load.</summary>
+		/// <summary>One step of 0.02 s: Start where due, Update, FixedUpdate, 3D bodies, due invokes, Start
+		/// of objects made meanwhile, overlap messages, then pending destroys and a pending scene load.</summary>
 		public static void Step()
 		{
 			Start();
@@ -84,6 +84,7 @@ namespace UnityEngine
 				body.transform.position += body.velocity * Time.deltaTime;
 			}
 			RunInvokes();
+			Start();
 			Overlaps();
 			foreach (Object o in toDestroy.ToList())
 			{

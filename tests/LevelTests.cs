@@ -457,6 +457,17 @@ public class LevelTests : Game
 	}
 
 	[Fact]
+	public void AZombieSpawnedOntoAStepIsStartedBeforeItsSensorTakesTheStep()
+	{
+		StartLevel("Level13");
+		Play("wait 3", "event Zombie1 born", "move Zombie1 7.2 0", "click BuilderActionBtn", "click Zombie1", "event Zombie1 addStufe");
+		Find("Spawner").transform.position = Find("stufeLinks").transform.position;
+		int zombies = GameObject.FindGameObjectsWithTag("Zombie").Length;
+		while (GameObject.FindGameObjectsWithTag("Zombie").Length == zombies) Host.Step();
+		Assert.Equal(13, GameObject.FindGameObjectsWithTag("Zombie").Last().layer);
+	}
+
+	[Fact]
 	public void L18_DragPansTheCameraAndTheBackgroundAtAFifthWithinBounds()
 	{
 		StartLevel("Level1");
