@@ -144,7 +144,7 @@ public static class Scenes
 		controller.Erklaerung = Hint<ErklaerungScript>("Erklaerung", "ErklText");
 		controller.ErklaerungI = Hint<ErklaerungenIScript>("ErklaerungI", "ErklTextI");
 		AchievementController achievements = camera.AddComponent<AchievementController>();
-		achievements.tenGamesAch = Popup<ShowGamerIAchie>("GamerI");
+		achievements.tenGamesAch = Popup<showGamerIAchie>("GamerI");
 		achievements.stopperAch = Popup<showStopperAchie>("Stopper");
 		achievements.stoneAch = Popup<showStoneAchie>("Stone");
 		achievements.twentyGamesAch = Popup<showGamerIIAchie>("GamerII");

@@ -200,7 +200,8 @@ public class LevelTests : Game
 		Assert.Equal(13, Find("Zombie1").layer);
 		Play("event Zombie1 die");
 		Assert.Equal(1, PlayerPrefs.GetInt("CountDeaths"));
-		Play("move Zombie1 0 -14");
+		Find("Zombie1").transform.position = new Vector3(0, -14, 0);
+		Play("event Zombie1 FixedUpdate");
 		Assert.Equal(9, Controller.aktuelleZombieAnzahl);
 	}
 
@@ -241,6 +242,7 @@ public class LevelTests : Game
 	public void UmbrellaOpensInTheAirAndClosesNearTheGround()
 	{
 		StartLevel("Level6");
+		Find("Ground").layer = 15;
 		Play("wait 1.5", "event Zombie1 born", "click FliegenActionBtn", "click Zombie1", "move Zombie1 -8 5");
 		Assert.True(Pressed("Zombie1", "fliegen"));
 		Play("move Zombie1 -8 0.5");

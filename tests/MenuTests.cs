@@ -148,13 +148,13 @@ public class MenuTests : Game
 	}
 
 	[Fact]
-	public void WithoutSavedLanguageEnglishIsSavedButNoButtonShowsPressed()
+	public void WithoutSavedLanguageEnglishIsSavedAndShowsPressed()
 	{
 		OpenMenu();
 		Play("click SettingsBtn");
 		Assert.Equal("englisch", PlayerPrefs.GetString("Language"));
 		Assert.Equal("Remove ads", Text("RemoveAdsText"));
-		Assert.DoesNotContain(new[] { "Deutsch", "Englisch", "Franzoesisch", "Italienisch", "Portugiesisch", "Spanisch" }, name => Pressed(name));
+		Assert.Equal(new[] { "Englisch" }, new[] { "Deutsch", "Englisch", "Franzoesisch", "Italienisch", "Portugiesisch", "Spanisch" }.Where(name => Pressed(name)));
 	}
 
 	[Fact]

@@ -22,12 +22,13 @@ public class EnglishScript : MonoBehaviour {
         RemAdsTxt = GameObject.Find("RemoveAdsText").GetComponent<Text>();
         ResPurchTxt = GameObject.Find("RestorePurchasesText").GetComponent<Text>();
 
-		// First launch: stores "englisch" so the other language buttons find a value, but this
-		// button is not highlighted here.
+		// First launch: stores "englisch" so the other language buttons find a value, and shows
+		// this button pressed.
 		if (!PlayerPrefs.HasKey("Language"))
 		{
 			PlayerPrefs.SetString("Language", "englisch");
 			PlayerPrefs.Save();
+			gameObject.GetComponent<Animator>().SetBool("pressed", true);
             RemAdsTxt.text = "Remove ads";
             ResPurchTxt.text = "Restore purchases";
 		}

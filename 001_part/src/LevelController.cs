@@ -1163,10 +1163,9 @@ public class LevelController : MonoBehaviour {
 					secsStr = "0" + secs.ToString ();
 				}
 			}
-			// This check runs even on a tick where the time branch above has already produced a
-			// result. If both conditions hold on the same tick, two result screens can appear, so
-			// keep the two checks consistent when changing either one.
-			if (aktuelleZombieAnzahl==0) {
+			// Once no time is left, the time branch above gives the result instead, so only one
+			// result screen appears; keep the two checks consistent when changing either one.
+			if (aktuelleZombieAnzahl==0 && elapsedTime > 0) {
 				// With no characters left in play, the outcome is fixed. Fewer in the goal than
 				// the target means a loss, and reaching the target means a win.
 				if (zombiesImHausZiel > zombiesImHaus) {

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 /// Pop-up for the ten-games achievement: plays its sound and translates its header and description
 /// once, when it appears.
 /// </summary>
-public class ShowGamerIAchie : MonoBehaviour {
+public class showGamerIAchie : MonoBehaviour {
 
     public AudioClip audioFile;
 	Text achTitle, achDesc;

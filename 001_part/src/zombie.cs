@@ -83,7 +83,7 @@ public class zombie : MonoBehaviour {
 		finalmask = ~(layerMask0 | layerMask1 | layerMask2 | layerMask3 | layerMask4 | layerMask5 | layerMask6 | layerMask7 |layerMask8| layerMask9);
 		// Unlike finalmask, this keeps layers 10, 11 and 14, so the downward ray can land on
 		// stairs. It also keeps layer 15 so that layer counts as ground.
-		finalmask2 = ~(layerMask0 | layerMask1 | layerMask4 | layerMask5 |layerMask6 | layerMask8 | layerMask9);
+		finalmask2 = ~(layerMask0 | layerMask1 | layerMask4 | layerMask5 |layerMask6 | layerMask9);
 		finalmask3 = ~(layerMask0 | layerMask1 | layerMask4 | layerMask5 | layerMask6 | layerMask8 | layerMask9);
 		spriteR = GetComponent<SpriteRenderer> ();
 		// Creatures starting to the left flip their sprite and take layer 13. Level2 does not get
@@ -466,6 +466,8 @@ public class zombie : MonoBehaviour {
 	if(gameObject.transform.position.y <-13){
 			Destroy(gameObject);
 			Camera.main.GetComponent<LevelController>().aktuelleZombieAnzahl--;
+			// The destroy waits for the end of the frame; no further physics step counts it again.
+			enabled = false;
 		}
 	}
 	/// <summary>
