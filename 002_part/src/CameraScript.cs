@@ -17,7 +17,7 @@ public class CameraScript : MonoBehaviour {
 		Camera.main.orthographic = true;
 		Camera.main.orthographicSize = 5;
 		if (GetComponent<AudioSource>() != null){
-			if (PlayerPrefs.GetInt("SoundAnAus")==1){
+			if (PlayerPrefs.GetInt("SoundAnAus")==1 || !PlayerPrefs.HasKey("SoundAnAus")){
 				GetComponent<AudioSource>().Play();
 				GetComponent<AudioSource>().loop = true;
 				soundOnOff = true;
@@ -53,9 +53,8 @@ public class CameraScript : MonoBehaviour {
 
 	public virtual void Update (){
 		// when the players presses ESC , the QUIT Interface will be displayed in front of the camera.
-		if(quitGO != null && Input.GetKeyDown(KeyCode.Escape) ){
-			// Parented to the camera so it follows the view; each Escape press spawns another
-			// copy.
+		if(quitGO != null && Input.GetKeyDown(KeyCode.Escape) && GameObject.Find(quitGO.name + "(Clone)") == null){
+			// Parented to the camera so it follows the view; no second copy while one is shown.
 			GameObject quitObj = (GameObject) Instantiate(quitGO, transform.position, transform.rotation);
 			quitObj.transform.parent = this.transform;
 		}

@@ -19,6 +19,7 @@ public class ItalienischCamScript : MonoBehaviour {
 	}
 	
 	public virtual void OnMouseUp (){
+		if(!wasClicked) return;
 		if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
 		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
 		// SPRACHE SETZEN
