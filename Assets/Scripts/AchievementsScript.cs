@@ -314,11 +314,11 @@ public class AchievementsScript : MonoBehaviour {
 		if (PlayerPrefs.HasKey("FiftyGamesA")){
     		if (PlayerPrefs.GetString("FiftyGamesA") == "unlocked"){
 				//spawn Achievement Unlocked Imagen
-				GameObject innerext = GameObject.Instantiate(unlockedAch, new Vector3(fiftyGamesAch.transform.position.x + 0.45f,
+				GameObject achIma = GameObject.Instantiate(unlockedAch, new Vector3(fiftyGamesAch.transform.position.x + 0.45f,
 				fiftyGamesAch.transform.position.y + 0.85f,
 				fiftyGamesAch.transform.position.z),
 				fiftyGamesAch.transform.rotation) as GameObject;
-				innerext.transform.parent = fiftyGamesAch.gameObject.transform;
+				achIma.transform.parent = fiftyGamesAch.gameObject.transform;
 			}
    		}
 		// The key "ExpA" and the panel "ExpAch" are shortened names; both must stay in step with

@@ -115,9 +115,9 @@ public class LevelController : MonoBehaviour {
 	void Awake () {
 		// Number of level starts stored across sessions. It is only incremented for scene names in
 		// the level list below.
-		int getritener = 0;
+		int countBesuche = 0;
 		if (PlayerPrefs.HasKey ("CountBesuche")) {
-			getritener = PlayerPrefs.GetInt ("CountBesuche");
+			countBesuche = PlayerPrefs.GetInt ("CountBesuche");
 		}
 		// The menu and loading scenes do not count toward the ad counter.
 		if (Application.loadedLevelName != "Menu" && Application.loadedLevelName != "Loading") {
@@ -127,7 +127,7 @@ public class LevelController : MonoBehaviour {
 		// current character counts, and how many must reach the goal. Add any new level here. An
 		// unlisted scene keeps startTime 0, so the countdown never runs for it.
 		if (Application.loadedLevelName == "Level1") {
-			getritener++;
+			countBesuche++;
 			startTime = 140;
 			availableDigger=5;
 			availableStopper=0;
@@ -147,7 +147,7 @@ public class LevelController : MonoBehaviour {
 			// lookups need an object with this exact name in the scene.
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisDigger",true);
 		} else if (Application.loadedLevelName == "Level2") {
-			getritener++;
+			countBesuche++;
 			startTime = 118;
 			availableDigger=0;
 			availableStopper=1;
@@ -163,7 +163,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHausZiel = 8;
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisStopper",true);
 		} else if (Application.loadedLevelName == "Level3") {
-			getritener++;
+			countBesuche++;
 			startTime = 110;
 			availableDigger=0;
 			availableStopper=0;
@@ -179,7 +179,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHausZiel = 3;
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisKletterer",true);
 		} else if (Application.loadedLevelName == "Level4") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=0;
 			availableStopper=0;
@@ -195,7 +195,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHausZiel = 5;
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisExplosion",true);
 		} else if (Application.loadedLevelName == "Level5") {
-			getritener++;
+			countBesuche++;
 			startTime = 110;
 			availableDigger=0;
 			availableStopper=1;
@@ -211,7 +211,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHausZiel = 5;
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisVDigger",true);
 		}else if (Application.loadedLevelName == "Level6") {
-			getritener++;
+			countBesuche++;
 			startTime = 100;
 			availableDigger=0;
 			availableStopper=0;
@@ -228,7 +228,7 @@ public class LevelController : MonoBehaviour {
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisSchirm",true);
 			GameObject.Find ("HinweisBtn2").GetComponent<Animator>().SetBool("HinweisKletterer",true);
 		}else if (Application.loadedLevelName == "Level7") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=0;
 			availableStopper=0;
@@ -244,7 +244,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHausZiel = 7;
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisHacker",true);
 		}else if (Application.loadedLevelName == "Level8") {
-			getritener++;
+			countBesuche++;
 			startTime = 100;
 			availableDigger=0;
 			availableStopper=0;
@@ -260,7 +260,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHausZiel = 8;
 			GameObject.Find ("HinweisBtn").GetComponent<Animator>().SetBool("HinweisBuilder",true);
 		}else if (Application.loadedLevelName == "Level9") {
-			getritener++;
+			countBesuche++;
 			startTime = 125;
 			availableDigger=2;
 			availableStopper=1;
@@ -275,7 +275,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 10;
 		}else if (Application.loadedLevelName == "Level10") {
-			getritener++;
+			countBesuche++;
 			startTime = 155;
 			availableDigger=2;
 			availableStopper=0;
@@ -290,7 +290,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 10;
 		}else if (Application.loadedLevelName == "Level11") {
-			getritener++;
+			countBesuche++;
 			startTime = 155;
 			availableDigger=0;
 			availableStopper=1;
@@ -305,7 +305,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level12") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=2;
 			availableStopper=1;
@@ -320,7 +320,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level13") {
-			getritener++;
+			countBesuche++;
 			startTime = 140;
 			availableDigger=5;
 			availableStopper=5;
@@ -335,7 +335,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level14") {
-			getritener++;
+			countBesuche++;
 			startTime = 135;
 			availableDigger=5;
 			availableStopper=5;
@@ -350,7 +350,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level15") {
-			getritener++;
+			countBesuche++;
 			startTime = 140;
 			availableDigger=1;
 			availableStopper=6;
@@ -365,7 +365,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level16") {
-			getritener++;
+			countBesuche++;
 			startTime = 140;
 			availableDigger=0;
 			availableStopper=6;
@@ -380,7 +380,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 2;
 		}else if (Application.loadedLevelName == "Level17") {
-			getritener++;
+			countBesuche++;
 			startTime = 140;
 			availableDigger=3;
 			availableStopper=6;
@@ -395,7 +395,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 4;
 		}else if (Application.loadedLevelName == "Level18") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=5;
 			availableStopper=6;
@@ -410,7 +410,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 4;
 		}else if (Application.loadedLevelName == "Level19") {
-			getritener++;
+			countBesuche++;
 			startTime = 85;
 			availableDigger=5;
 			availableStopper=5;
@@ -425,7 +425,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 1;
 		}else if (Application.loadedLevelName == "Level20") {
-			getritener++;
+			countBesuche++;
 			startTime = 150;
 			availableDigger=5;
 			availableStopper=3;
@@ -440,7 +440,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level21") {
-			getritener++;
+			countBesuche++;
 			startTime = 235;
 			availableDigger=5;
 			availableStopper=4;
@@ -455,7 +455,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level22") {
-			getritener++;
+			countBesuche++;
 			startTime = 235;
 			availableDigger=5;
 			availableStopper=4;
@@ -470,7 +470,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level23") {
-			getritener++;
+			countBesuche++;
 			startTime = 45;
 			availableDigger=5;
 			availableStopper=4;
@@ -485,7 +485,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level24") {
-			getritener++;
+			countBesuche++;
 			startTime = 120;
 			availableDigger=10;
 			availableStopper=10;
@@ -500,7 +500,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level25") {
-			getritener++;
+			countBesuche++;
 			startTime = 120;
 			availableDigger=10;
 			availableStopper=10;
@@ -515,7 +515,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level26") {
-			getritener++;
+			countBesuche++;
 			startTime = 160;
 			availableDigger=10;
 			availableStopper=10;
@@ -530,7 +530,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level27") {
-			getritener++;
+			countBesuche++;
 			startTime = 190;
 			availableDigger=10;
 			availableStopper=10;
@@ -545,7 +545,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level28") {
-			getritener++;
+			countBesuche++;
 			startTime = 160;
 			availableDigger=10;
 			availableStopper=10;
@@ -560,7 +560,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level29") {
-			getritener++;
+			countBesuche++;
 			startTime = 130;
 			availableDigger=10;
 			availableStopper=10;
@@ -575,7 +575,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level30") {
-			getritener++;
+			countBesuche++;
 			startTime = 210;
 			availableDigger=20;
 			availableStopper=20;
@@ -590,7 +590,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level31") {
-			getritener++;
+			countBesuche++;
 			startTime = 210;
 			availableDigger=20;
 			availableStopper=20;
@@ -605,7 +605,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level32") {
-			getritener++;
+			countBesuche++;
 			startTime = 120;
 			availableDigger=20;
 			availableStopper=20;
@@ -620,7 +620,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level33") {
-			getritener++;
+			countBesuche++;
 			startTime = 155;
 			availableDigger=10;
 			availableStopper=10;
@@ -635,7 +635,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level34") {
-			getritener++;
+			countBesuche++;
 			startTime = 190;
 			availableDigger=10;
 			availableStopper=10;
@@ -650,7 +650,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level35") {
-			getritener++;
+			countBesuche++;
 			startTime = 130;
 			availableDigger=10;
 			availableStopper=10;
@@ -665,7 +665,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level36") {
-			getritener++;
+			countBesuche++;
 			startTime = 65;
 			availableDigger=0;
 			availableStopper=0;
@@ -680,7 +680,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level37") {
-			getritener++;
+			countBesuche++;
 			startTime = 80;
 			availableDigger=0;
 			availableStopper=0;
@@ -695,7 +695,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level38") {
-			getritener++;
+			countBesuche++;
 			startTime = 160;
 			availableDigger=10;
 			availableStopper=10;
@@ -710,7 +710,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level39") {
-			getritener++;
+			countBesuche++;
 			startTime = 200;
 			availableDigger=10;
 			availableStopper=1;
@@ -725,7 +725,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level40") {
-			getritener++;
+			countBesuche++;
 			startTime = 200;
 			availableDigger=10;
 			availableStopper=10;
@@ -740,7 +740,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level41") {
-			getritener++;
+			countBesuche++;
 			startTime = 200;
 			availableDigger=1;
 			availableStopper=0;
@@ -755,7 +755,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level42") {
-			getritener++;
+			countBesuche++;
 			startTime = 110;
 			availableDigger=1;
 			availableStopper=1;
@@ -770,7 +770,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level43") {
-			getritener++;
+			countBesuche++;
 			startTime = 80;
 			availableDigger=5;
 			availableStopper=5;
@@ -785,7 +785,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level44") {
-			getritener++;
+			countBesuche++;
 			startTime = 80;
 			availableDigger=2;
 			availableStopper=2;
@@ -800,7 +800,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 12;
 		}else if (Application.loadedLevelName == "Level45") {
-			getritener++;
+			countBesuche++;
 			startTime = 175;
 			availableDigger=3;
 			availableStopper=3;
@@ -815,7 +815,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level46") {
-			getritener++;
+			countBesuche++;
 			startTime = 100;
 			availableDigger=3;
 			availableStopper=0;
@@ -830,7 +830,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 12;
 		}else if (Application.loadedLevelName == "Level47") {
-			getritener++;
+			countBesuche++;
 			startTime = 180;
 			availableDigger=1;
 			availableStopper=0;
@@ -845,7 +845,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 9;
 		}else if (Application.loadedLevelName == "Level48") {
-			getritener++;
+			countBesuche++;
 			startTime = 180;
 			availableDigger=3;
 			availableStopper=3;
@@ -860,7 +860,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 6;
 		}else if (Application.loadedLevelName == "Level49") {
-			getritener++;
+			countBesuche++;
 			startTime = 180;
 			availableDigger=3;
 			availableStopper=0;
@@ -875,7 +875,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 9;
 		}else if (Application.loadedLevelName == "Level50") {
-			getritener++;
+			countBesuche++;
 			startTime = 180;
 			availableDigger=3;
 			availableStopper=1;
@@ -890,7 +890,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 8;
 		}else if (Application.loadedLevelName == "Level51") {
-			getritener++;
+			countBesuche++;
 			startTime = 180;
 			availableDigger=3;
 			availableStopper=3;
@@ -905,7 +905,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level52") {
-			getritener++;
+			countBesuche++;
 			startTime = 100;
 			availableDigger=5;
 			availableStopper=3;
@@ -920,7 +920,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level53") {
-			getritener++;
+			countBesuche++;
 			startTime = 100;
 			availableDigger=1;
 			availableStopper=5;
@@ -935,7 +935,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 9;
 		}else if (Application.loadedLevelName == "Level54") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=5;
 			availableStopper=5;
@@ -950,7 +950,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 4;
 		}else if (Application.loadedLevelName == "Level55") {
-			getritener++;
+			countBesuche++;
 			startTime = 145;
 			availableDigger=5;
 			availableStopper=5;
@@ -965,7 +965,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level56") {
-			getritener++;
+			countBesuche++;
 			startTime = 145;
 			availableDigger=2;
 			availableStopper=3;
@@ -980,7 +980,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 5;
 		}else if (Application.loadedLevelName == "Level57") {
-			getritener++;
+			countBesuche++;
 			startTime = 195;
 			availableDigger=0;
 			availableStopper=1;
@@ -995,7 +995,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level58") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=0;
 			availableStopper=1;
@@ -1010,7 +1010,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 7;
 		}else if (Application.loadedLevelName == "Level59") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=0;
 			availableStopper=0;
@@ -1025,7 +1025,7 @@ public class LevelController : MonoBehaviour {
 			zombiesImHaus = 0;
 			zombiesImHausZiel = 3;
 		}else if (Application.loadedLevelName == "Level60") {
-			getritener++;
+			countBesuche++;
 			startTime = 105;
 			availableDigger=0;
 			availableStopper=20;
@@ -1043,22 +1043,22 @@ public class LevelController : MonoBehaviour {
 		// This is an else-if chain, so at most one achievement is awarded per start. A player past
 		// several thresholds at once unlocks the next one on a later start. The "unlocked" key
 		// stops each one being awarded twice.
-		if (getritener>9 && !PlayerPrefs.HasKey("TenGamesA")) {
+		if (countBesuche>9 && !PlayerPrefs.HasKey("TenGamesA")) {
 			PlayerPrefs.SetString("TenGamesA","unlocked");
 			PlayerPrefs.Save();
 			Camera.main.GetComponent<AchievementController>().setAchievement("GamerI");
-		}else if (getritener>19 && !PlayerPrefs.HasKey("TwentyGamesA")) {
+		}else if (countBesuche>19 && !PlayerPrefs.HasKey("TwentyGamesA")) {
 			PlayerPrefs.SetString("TwentyGamesA","unlocked");
 			PlayerPrefs.Save();
 			Camera.main.GetComponent<AchievementController>().setAchievement("GamerII");
-		}else if (getritener>49 && !PlayerPrefs.HasKey("FiftyGamesA")) {
+		}else if (countBesuche>49 && !PlayerPrefs.HasKey("FiftyGamesA")) {
 			PlayerPrefs.SetString("FiftyGamesA","unlocked");
 			PlayerPrefs.Save();
 			Camera.main.GetComponent<AchievementController>().setAchievement("GamerIII");
 		}
 		// The count is written back even when this scene is not a level. The value is unchanged in
 		// that case.
-		PlayerPrefs.SetInt ("CountBesuche", getritener);
+		PlayerPrefs.SetInt ("CountBesuche", countBesuche);
 		PlayerPrefs.Save ();
 		// These objects are looked up by exact name. If one is missing in a scene, the UI updates
 		// in invokeUpdate will fail.
