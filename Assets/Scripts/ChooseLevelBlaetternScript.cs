@@ -45,10 +45,9 @@ public class ChooseLevelBlaetternScript : MonoBehaviour {
 			// Lock objects belong to the current page and are cleared before the next page spawns
 			// its own.
 			if( GameObject.FindGameObjectsWithTag("Schloss") != null ){
-	            GameObject[] a = GameObject.FindGameObjectsWithTag("Schloss");
-	            for (int b = 0; b < a.Length; b++) {
-	                GameObject c = a[ b ] ;
-	                Destroy(c);
+	            GameObject[] schloesser = GameObject.FindGameObjectsWithTag("Schloss");
+	            for (int i = 0; i < schloesser.Length; i++) {
+	                Destroy(schloesser[i]);
 	            }
 	        }
 

@@ -40,10 +40,9 @@ public class ExitChooseLevelScript : MonoBehaviour {
 			// the locks
 			if( GameObject.FindGameObjectsWithTag("Schloss") != null ){
 	            // Every lock in the scene is removed, whichever page created it.
-	            GameObject[] a = GameObject.FindGameObjectsWithTag("Schloss");
-	            for (int b = 0; b < a.Length; b++) {
-	                GameObject c = a[ b ] ;
-	                Destroy(c);
+	            GameObject[] schloesser = GameObject.FindGameObjectsWithTag("Schloss");
+	            for (int i = 0; i < schloesser.Length; i++) {
+	                Destroy(schloesser[i]);
 	            }
 	        }
 		}
