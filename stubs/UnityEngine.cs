@@ -61,7 +61,6 @@ namespace UnityEngine
 
 		public T GetComponent<T>() where T : Component { return components.OfType<T>().FirstOrDefault(); }
 
-		public Component GetComponent(Type type) { return components.FirstOrDefault(type.IsInstanceOfType); }
 
 		public T AddComponent<T>() where T : Component, new()
 		{
@@ -83,7 +82,6 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
 	}
 
 	public class Behaviour : Component

@@ -20,7 +20,7 @@ public class AchievementsBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
@@ -31,7 +31,7 @@ public class AchievementsBtnScript : MonoBehaviour {
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
 
 			Instantiate(achieve);
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			// The menu may be the scene object or a spawned copy, so both names are tried.
 			if(GameObject.Find("MenuItems"))Destroy(GameObject.Find("MenuItems"));
 			else Destroy(GameObject.Find("MenuItems(Clone)"));
@@ -40,6 +40,6 @@ public class AchievementsBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

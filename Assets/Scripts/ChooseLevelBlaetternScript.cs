@@ -24,7 +24,7 @@ public class ChooseLevelBlaetternScript : MonoBehaviour {
 	
 	public virtual void Start (){
 	
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 	
 	public virtual void Update (){
@@ -34,7 +34,7 @@ public class ChooseLevelBlaetternScript : MonoBehaviour {
 	
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
@@ -52,7 +52,7 @@ public class ChooseLevelBlaetternScript : MonoBehaviour {
 	        }
 
 		
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			// Forward: page 1 spawns page 2 and destroys the page 1 copy, and so on up to page 4.
 			if( vorZurueck == "vor" ){
 				if( aktuelleSeite == 1 ){
@@ -84,6 +84,6 @@ public class ChooseLevelBlaetternScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

@@ -15,13 +15,13 @@ public class EnglishCamScript : MonoBehaviour {
 	// when the button of the camera is pushed
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		if(!wasClicked) return;
 		if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 		// SPRACHE SETZEN
 		PlayerPrefs.SetString("Language", "englisch");
 		PlayerPrefs.Save();

@@ -21,20 +21,20 @@ public class ExitBtnScript : MonoBehaviour {
 
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		if(wasClicked){
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			// Placed at z -8 so the dialog sits in front of the menu.
 			GameObject go = (GameObject) Instantiate(quitObj, new Vector3(0, 0, -8), transform.rotation);
-			if(PlayerPrefs.GetInt("SoundAnAus")==1)((AudioSource)GetComponent(typeof(AudioSource))).Play();
+			if(PlayerPrefs.GetInt("SoundAnAus")==1)GetComponent<AudioSource>().Play();
 		}
 	}
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

@@ -24,13 +24,13 @@ public class ExitChooseLevelScript : MonoBehaviour {
 	
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		if(wasClicked){
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			Instantiate(menuItem);
 			// Only the clone of the page given by aktuelleSeite is destroyed.
 			if( aktuelleSeite == 1 ) Destroy(GameObject.Find("chooseLevelPref1(Clone)")  );
@@ -51,6 +51,6 @@ public class ExitChooseLevelScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

@@ -12,13 +12,13 @@ public class ExitSettingScript : MonoBehaviour {
 
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		if(wasClicked){
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			Instantiate(menuItem);
 			// Relies on the settings screen being a spawned copy named "Settings(Clone)".
 			Destroy(GameObject.Find("Settings(Clone)"));
@@ -27,6 +27,6 @@ public class ExitSettingScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

@@ -30,7 +30,7 @@ public class FBBtnScript : MonoBehaviour {
 		// does nothing.
 		wasClicked = true;
 		// change animation state for the pressed button
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
@@ -38,7 +38,7 @@ public class FBBtnScript : MonoBehaviour {
 		// flag.
 		if(wasClicked){
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)GetComponent<AudioSource>().Play();
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			//  Open the URL for the Facebook page
 			Application.OpenURL("https://www.facebook.com/examplegamepage");
 		}
@@ -46,6 +46,6 @@ public class FBBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

@@ -25,14 +25,14 @@ public class RateBtnScript : MonoBehaviour {
 		// Only marks the press; the store page opens on release, inside the button.
 		wasClicked = true;
 		// change animation state for the pressed button
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		// A press dragged off the button never opens the store because OnMouseExit reset the flag.
 		if(wasClicked){
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)GetComponent<AudioSource>().Play();
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			// Open the URL to the playstore
 			Application.OpenURL("https://play.google.com/store/apps/details?id=com.example.game");
 		}
@@ -40,6 +40,6 @@ public class RateBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

@@ -12,14 +12,14 @@ public class SettingsBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		if(wasClicked){
 			
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			Instantiate(settings, new Vector3(0, 0, 0), transform.rotation);
 			// The menu may be the scene object or a spawned copy, so both names are tried.
 			if(GameObject.Find("MenuItems"))Destroy(GameObject.Find("MenuItems"));
@@ -29,6 +29,6 @@ public class SettingsBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

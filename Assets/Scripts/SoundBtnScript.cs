@@ -14,8 +14,8 @@ public class SoundBtnScript : MonoBehaviour {
 			PlayerPrefs.Save();
 		}
 		if (PlayerPrefs.GetInt("SoundAnAus")==1){
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
-		}else ((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
+		}else gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 
 	/// <summary>
@@ -23,13 +23,13 @@ public class SoundBtnScript : MonoBehaviour {
 	/// </summary>
 	public virtual void OnMouseUp (){
 		if(PlayerPrefs.GetInt("SoundAnAus")==1){
-			((CameraScript)Camera.main.GetComponent(typeof(CameraScript))).setSound();
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+			Camera.main.GetComponent<CameraScript>().setSound();
+			gameObject.GetComponent<Animator>().SetBool("pressed", true);
 			PlayerPrefs.SetInt("SoundAnAus",0);
 			PlayerPrefs.Save();
 		}else{
-			((CameraScript)Camera.main.GetComponent(typeof(CameraScript))).setSound();
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			Camera.main.GetComponent<CameraScript>().setSound();
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			PlayerPrefs.SetInt("SoundAnAus",1);
 			PlayerPrefs.Save();
 			// Plays only after switching on, so the confirm sound is heard.

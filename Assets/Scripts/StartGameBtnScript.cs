@@ -25,13 +25,13 @@ public class StartGameBtnScript : MonoBehaviour {
 	// in this case the onMouseDown would be too early
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 	
 	public virtual void OnMouseUp (){
 		if(wasClicked){
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)AudioSource.PlayClipAtPoint(audioFile, transform.position);
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			Instantiate(chooseLevel1);
 			// The menu may be the scene object or a spawned copy, so both names are tried.
 			if(GameObject.Find("MenuItems"))Destroy(GameObject.Find("MenuItems"));
@@ -41,6 +41,6 @@ public class StartGameBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }

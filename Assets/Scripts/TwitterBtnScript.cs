@@ -11,14 +11,14 @@ public class TwitterBtnScript : MonoBehaviour {
 	// in this case the onMouseDown would be too early
 	public virtual void OnMouseDown (){
 		wasClicked = true;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", true);
+		gameObject.GetComponent<Animator>().SetBool("pressed", true);
 	}
 
 	public virtual void OnMouseUp (){
 		// The link opens only when the press began here and the pointer stayed on the button.
 		if(wasClicked){
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)GetComponent<AudioSource>().Play();
-			((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			//  Open the URL, which is in this case the link to the Twitter page.
 			Application.OpenURL("https://twitter.com/ExampleStudio");
 		}
@@ -26,6 +26,6 @@ public class TwitterBtnScript : MonoBehaviour {
 	
 	public virtual void OnMouseExit (){
 		wasClicked = false;
-		((Animator)gameObject.GetComponent(typeof(Animator))).SetBool("pressed", false);
+		gameObject.GetComponent<Animator>().SetBool("pressed", false);
 	}
 }
