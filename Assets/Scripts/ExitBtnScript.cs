@@ -28,7 +28,7 @@ public class ExitBtnScript : MonoBehaviour {
 		if(wasClicked){
 			gameObject.GetComponent<Animator>().SetBool("pressed", false);
 			// Placed at z -8 so the dialog sits in front of the menu.
-			GameObject go = (GameObject) Instantiate(quitObj, new Vector3(0, 0, -8), transform.rotation);
+			Instantiate(quitObj, new Vector3(0, 0, -8), transform.rotation);
 			if(PlayerPrefs.GetInt("SoundAnAus")==1)GetComponent<AudioSource>().Play();
 		}
 	}
