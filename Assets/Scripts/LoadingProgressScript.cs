@@ -1,11 +1,11 @@
+using UnityEngine;
+
 [System.Serializable]
-public class LoadingProgressScript : UnityEngine.MonoBehaviour {
+public class LoadingProgressScript : MonoBehaviour {
     public string levelName;
-    public LoadingProgressScript() {
-    }
     public virtual void Start() {
         int startWidth = 0;
-        UnityEngine.Vector3 scale = this.gameObject.transform.localScale;
+        Vector3 scale = this.gameObject.transform.localScale;
         scale.x = startWidth;
         this.gameObject.transform.localScale = scale;
         this.Invoke("setProgress", 0.5f);
@@ -13,21 +13,19 @@ public class LoadingProgressScript : UnityEngine.MonoBehaviour {
     public virtual void setProgress() {
         // Each tick adds between 0.01 and 0.02 to the width, so the bar needs about 50 to 100
         // ticks to reach 1.
-        float newWidth = this.gameObject.transform.localScale.x + 0.02f * UnityEngine.Random.Range(0.5f, 1f);
-        UnityEngine.Vector3 scale = this.gameObject.transform.localScale;
+        float newWidth = this.gameObject.transform.localScale.x + 0.02f * Random.Range(0.5f, 1f);
+        Vector3 scale = this.gameObject.transform.localScale;
         scale.x = newWidth;
         this.gameObject.transform.localScale = scale;
         // Ticks come every 0.02 to 0.06 seconds until the width reaches 1. The method name string
         // must match setProgress exactly.
-        if (!(this.gameObject.transform.localScale.x >= 1)) this.Invoke("setProgress", 0.1f * UnityEngine.Random.Range(0.2f, 0.6f)); else {
-            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("LoadingHeader"));
-            UnityEngine.Object.Destroy(UnityEngine.GameObject.Find("LoadingTitle"));
+        if (!(this.gameObject.transform.localScale.x >= 1)) this.Invoke("setProgress", 0.1f * Random.Range(0.2f, 0.6f)); else {
+            Destroy(GameObject.Find("LoadingHeader"));
+            Destroy(GameObject.Find("LoadingTitle"));
             // Destroy takes effect at the end of the frame, so the level load below still runs.
-            UnityEngine.Object.Destroy(this.gameObject);
-            this.levelName = UnityEngine.PlayerPrefs.GetString("LevelToLoad");
-            UnityEngine.Application.LoadLevel(this.levelName);
+            Destroy(this.gameObject);
+            this.levelName = PlayerPrefs.GetString("LevelToLoad");
+            Application.LoadLevel(this.levelName);
         }
-    }
-    public virtual void Main() {
     }
 }
