@@ -45,7 +45,7 @@ public class FixChildRotation : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Likely an animation event forwarding the explosion to the parent zombie.
+	/// Animation event: forwards the explosion to the parent zombie.
 	/// </summary>
 	public void setExplosion (){
 		_zombie.GetComponent<zombie>().explodiere();

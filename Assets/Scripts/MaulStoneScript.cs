@@ -36,7 +36,7 @@ public class MaulStoneScript : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Presumably an animation event at the end of the explode clip.
+	/// Animation event at the end of the explode clip.
 	/// </summary>
 	void destroyStone(){
 		Destroy (this.gameObject);

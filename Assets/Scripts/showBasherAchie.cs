@@ -49,8 +49,7 @@ public class showBasherAchie : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Removes the whole pop-up object; nothing in this class calls it, so the pop-up's own
-	/// animation or another object has to invoke it.
+	/// Animation event at the end of the pop-up: removes the whole pop-up object.
 	/// </summary>
 	void DestroyThis () {
 	Destroy(gameObject);

@@ -50,8 +50,7 @@ public class showGamerIAchie : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Takes no arguments and is never called here, so it is meant to be triggered from outside,
-	/// for example by an animation event at the end of the pop-up.
+	/// Animation event at the end of the pop-up: removes the whole pop-up object.
 	/// </summary>
 	void DestroyThis () {
 	Destroy(gameObject);
